@@ -9,7 +9,7 @@ public class StarAudioPlayer : MonoBehaviour
 	//-------------------
 	void Awake()
 	{
-		Instance = this; 
+		Instance = this;
 	}
 
 	/// <summary>
