@@ -29,7 +29,7 @@ public class StarGame : MonoBehaviour
 
 	public SoundButton[] soundButtonsAll;
 
-	SortedList<ButtonType, AudioClip[]> easySounds = new SortedList<ButtonType, AudioClip[]>();
+	SortedList<ButtonType, AudioClip[]> soundsByType = new SortedList<ButtonType, AudioClip[]>();
 
 	//-------------------
 	// MonoBehaviors
@@ -79,12 +79,12 @@ public class StarGame : MonoBehaviour
 	{			
 		// Only Short is registered, so GetSoundsByType with any other type throws
 		// KeyNotFoundException.
-		easySounds.Add(ButtonType.Short, gameSounds);	
+		soundsByType.Add(ButtonType.Short, gameSounds);	
 	}
 
 	public AudioClip[] GetSoundsByType(ButtonType type)
 	{
-		return easySounds[type];
+		return soundsByType[type];
 	}
 
 	//---------------------------------------------
