@@ -90,12 +90,12 @@ public class StarGame : MonoBehaviour
 	//---------------------------------------------
 	void StopAllSounds()
 	{		
-		foreach (SoundButton g in soundButtonsAll)
+		foreach (SoundButton button in soundButtonsAll)
 		{
 			// Only buttons that are currently looping are stopped.
-			if (g.playLoopFlag)
+			if (button.playLoopFlag)
 			{
-				g.StopLoopSound();
+				button.StopLoopSound();
 			}
 		}
 	}
